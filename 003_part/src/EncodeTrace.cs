@@ -1,0 +1,6 @@
+/// <summary>
+/// Made by LayoutWriter after a page is encoded; it holds nothing that LayoutWriter uses.
+/// </summary>
+internal sealed class EncodeTrace
+{
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The layout of a page: its segments, in order.
+/// </summary>
+internal sealed class LayoutModel
+{
+	internal List<LayoutSegment> lv = new List<LayoutSegment>();
+}
