@@ -321,6 +321,7 @@ private void OpenFromReg()
 			this.textBox2.Size = new System.Drawing.Size(403, 22);
 			this.textBox2.TabIndex = 31;
 			this.textBox2.TextChanged += new System.EventHandler(this.textBox1_TextChanged_1);
+			this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
 			// 
 			// label1
 			// 
@@ -337,6 +338,7 @@ private void OpenFromReg()
 			this.textBox1.Size = new System.Drawing.Size(403, 22);
 			this.textBox1.TabIndex = 30;
 			this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged_1);
+			this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
 			// 
 			// button8
 			// 
@@ -683,7 +685,7 @@ private void ChangeDirection()
 			}
 			if (inputExt == ".pdf" && outputExt == ".txt")
 			{
-                Where.Text = "PDF to TEXT";
+                Where.Text = "PDF to Text";
 				return;
             }
             
@@ -945,7 +947,7 @@ private void Convert_Click(object sender, System.EventArgs e)
 					closeWord = true;
 					break;
 
-				case "PDF to TEXT":
+				case "PDF to Text":
 					err = u.ConvertFile(inputFile, outputFile, UseOffice.eDirection.PDF_to_TEXT );
 					break;
 
@@ -1076,10 +1078,10 @@ private void button8_Click(object sender, System.EventArgs e)
 				textBox1.Text = OpenFileDialog1.FileName;			
 				inputFile = textBox1.Text;
 				
-				// If the file name has no backslash or no dot, Substring throws. The catch then
+				// If the file name has no directory separator or no dot, Substring throws. The catch then
 				// skips setting the output path and the status text, but the Convert button still
 				// turns bold.
-				int inputPos = textBox1.Text.LastIndexOf("\\");
+				int inputPos = textBox1.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				int inputDot = textBox1.Text.LastIndexOf(".");
 				
                 try
