@@ -277,7 +277,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 		{
 			return true;
 		}
-		bool result = flush;
+		bool result = flush && finish;
 		// A capped block cannot be final, because bytes are still left after it.
 		if (num > CompressorBase.bjh)
 		{
