@@ -75,7 +75,7 @@ public class LayoutWriterTests : IDisposable
 		model.lv.Add(new LayoutSegment());
 		writer.WriteSegments(canvas);
 		Assert.Equal("", Written());
-		Assert.Equal(1, model.lv.Count);
+		Assert.Single(model.lv);
 	}
 
 	[Fact]

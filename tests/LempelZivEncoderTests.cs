@@ -95,6 +95,21 @@ public class LempelZivEncoderTests
 	}
 
 	[Fact]
+	public void IncompressibleBlocksAreStored()
+	{
+		byte[] input = new byte[100000];
+		new Random(3).NextBytes(input);
+		OutputSink sink = new OutputSink();
+		LempelZivEncoder encoder = new LempelZivEncoder(sink);
+		encoder.SetLevel(6);
+		encoder.SetInput(input, 0, input.Length);
+		byte[] compressed = Drain(encoder, sink, true);
+		Assert.Equal(input, Inflate(compressed));
+		// The fixed code spends 9 bits on half of the byte values; stored blocks stay near 8.
+		Assert.True(compressed.Length < input.Length + 100);
+	}
+
+	[Fact]
 	public void LevelChangeInTheMiddleOfTheInput()
 	{
 		OutputSink sink = new OutputSink();
