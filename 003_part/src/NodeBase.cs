@@ -6,15 +6,15 @@ using System.Globalization;
 /// </summary>
 internal class NodeBase
 {
-	internal int Number;
+	private int number;
 
 	internal NodeBase(Canvas owner)
 	{
-		Number = owner.NextNumber();
+		number = owner.NextNumber();
 	}
 
 	internal virtual string akj()
 	{
-		return Number.ToString(CultureInfo.InvariantCulture);
+		return number.ToString(CultureInfo.InvariantCulture);
 	}
 }
