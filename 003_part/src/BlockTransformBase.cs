@@ -95,14 +95,13 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		{
 			throw new CryptographicException("The data is not a whole number of blocks.");
 		}
-		byte[] output = new byte[(held == null) ? 0 : 8];
+		int start = (held == null) ? 0 : 8;
+		byte[] output = new byte[start + input.Length];
 		if (held != null)
 		{
 			Array.Copy(held, output, 8);
 			held = null;
 		}
-		int start = output.Length;
-		Array.Resize(ref output, start + input.Length);
 		for (int j = 0; j < input.Length; j += 8)
 		{
 			Array.Copy(ProcessBlock(input, j), 0, output, start + j, 8);
