@@ -1,4 +1,4 @@
-// Stand-in for UseOffice, the outside library that converts documents by driving an office suite,
+// Stand-in for the outside conversion library whose class Form1 creates; it drives an office suite,
 // which these machines don't have. It hands each conversion on to LibreOffice, started headless
 // for each call with a time limit, and to poppler's pdftotext for PDF to text.
 using System;
