@@ -88,6 +88,9 @@ private void SaveToReg()
 				rk2.SetValue("Input path", inputFile);
 				rk2.SetValue("Output path",outputFile);
 				rk2.SetValue("Converting direction", convDirection);
+				rk2.Close();
+				rk1.Close();
+				rk.Close();
             }
             catch {}
 		}
@@ -124,6 +127,9 @@ private void OpenFromReg()
 				{
 					convDirection = s;
 				}
+				rk2.Close();
+				rk1.Close();
+				rk.Close();
             }
             catch {}
 		}
@@ -790,10 +796,19 @@ private void Convert_Click(object sender, System.EventArgs e)
 			SaveToReg();
 
 			// Any existing output file is deleted before converting, so a file left from an
-			// earlier run is never opened as if it were the new result.
+			// earlier run is never opened as if it were the new result. One that can't be deleted,
+			// say because its viewer still holds it open, means the output can't be created.
 			if (System.IO.File.Exists(outputFile))
 			{
-				System.IO.File.Delete(outputFile);
+				try
+				{
+					System.IO.File.Delete(outputFile);
+				}
+				catch
+				{
+					statusBar1.Text = "Can't create output file.";
+					return;
+				}
 			}
 			switch (Where.Text)
 			{
