@@ -124,6 +124,20 @@ public class LempelZivEncoderTests
 		Assert.Equal(Input, Inflate(Concat(first, rest)));
 	}
 
+	[Fact]
+	public void FastLevelWritesABlockOnceMatchesFillTheTally()
+	{
+		// Zeros give only matches; 16384 of them fill the tally long before the input ends.
+		byte[] input = new byte[5000000];
+		OutputSink sink = new OutputSink();
+		LempelZivEncoder encoder = new LempelZivEncoder(sink);
+		encoder.SetLevel(1);
+		encoder.SetInput(input, 0, input.Length);
+		byte[] first = Drain(encoder, sink, false);
+		Assert.NotEmpty(first);
+		Assert.Equal(input, Inflate(Concat(first, Drain(encoder, sink, true))));
+	}
+
 	private static byte[] Concat(byte[] a, byte[] b)
 	{
 		byte[] result = new byte[a.Length + b.Length];

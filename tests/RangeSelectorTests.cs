@@ -45,9 +45,9 @@ public class RangeSelectorTests
 		Assert.Equal(new[] { 0, 1, 2, 3 }, selector.GetSelectedIndices());
 		selector.Selection = "2-3";
 		Assert.Equal(new[] { 1, 2 }, selector.GetSelectedIndices());
-		// A reversed range gives a single 0.
-		selector.Selection = "3-2";
-		Assert.Equal(new[] { 0 }, selector.GetSelectedIndices());
+		// A reversed range selects nothing and keeps the pages around it.
+		selector.Selection = "1-1,3-2,4-4";
+		Assert.Equal(new[] { 0, 3 }, selector.GetSelectedIndices());
 		selector.Selection = "x";
 		Assert.Throws<FormatException>(() => selector.GetSelectedIndices());
 	}

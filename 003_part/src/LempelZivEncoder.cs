@@ -150,6 +150,14 @@ internal sealed class LempelZivEncoder : CompressorBase
 							}
 						}
 						matchLength = 2;
+						// A full tally goes out here as well, as after a literal below.
+						if (bitWriter.cdy())
+						{
+							bool flag = flush && lookahead == 0;
+							bitWriter.bpn(window, blockStart, strstart - blockStart, flag);
+							blockStart = strstart;
+							return !flag;
+						}
 						continue;
 					}
 				}

@@ -59,8 +59,8 @@ internal sealed class RangeSelector
 	/// <summary>
 	/// Selection holds 1-based page numbers and ranges, separated by commas, spaces or semicolons;
 	/// the result is 0-based. "1,3-4" gives {0,2,3}. An empty or null selection gives 0..Count-1.
-	/// Order and duplicates are kept, values are not checked against Count, and a non-numeric token
-	/// throws FormatException.
+	/// Order and duplicates are kept, values are not checked against Count, a range whose start is
+	/// past its end selects nothing, and a non-numeric token throws FormatException.
 	/// </summary>
 	public int[] GetSelectedIndices()
 	{
@@ -94,7 +94,7 @@ internal sealed class RangeSelector
 						}
 						continue;
 					}
-					return new int[1];
+					continue;
 				}
 				arrayList.Add(int.Parse(text) - 1);
 			}
@@ -106,11 +106,17 @@ internal sealed class RangeSelector
 	{
 		FileName = inFile;
 		FileStream fileStream = File.OpenRead(inFile);
-		PageReader reader = new PageReader(fileStream);
-		reader.ajm(new ProgressHandler(OnProgress));
-		reader.ajm();
-		Count = reader.byi();
-		fileStream.Close();
+		try
+		{
+			PageReader reader = new PageReader(fileStream);
+			reader.ajm(new ProgressHandler(OnProgress));
+			reader.ajm();
+			Count = reader.byi();
+		}
+		finally
+		{
+			fileStream.Close();
+		}
 	}
 
 	public void LoadBytes(byte[] inBuffer)
