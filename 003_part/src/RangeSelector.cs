@@ -92,7 +92,6 @@ internal sealed class RangeSelector
 							arrayList.Add(num - 1);
 							num++;
 						}
-						continue;
 					}
 					continue;
 				}
