@@ -1,5 +1,5 @@
 /// <summary>
-/// Adler-32 (RFC 1950) of the bytes added with ayx(buf, off, len).
+/// Adler-32 (RFC 1950) of the bytes added with Update(buf, off, len).
 /// </summary>
 internal sealed class AdlerChecksum
 {
@@ -7,7 +7,7 @@ internal sealed class AdlerChecksum
 
 	private long b;
 
-	internal void ayx(byte[] buf, int off, int len)
+	internal void Update(byte[] buf, int off, int len)
 	{
 		for (int i = off; i < off + len; i++)
 		{
@@ -19,7 +19,7 @@ internal sealed class AdlerChecksum
 	/// <summary>
 	/// Returns the checksum of the bytes added since the last call, and starts again.
 	/// </summary>
-	internal long ayx()
+	internal long TakeValue()
 	{
 		long result = (b << 16) | a;
 		a = 1;

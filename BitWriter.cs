@@ -46,25 +46,25 @@ internal sealed class BitWriter
 		sink = output;
 	}
 
-	internal void bpo()
+	internal void Reset()
 	{
 		values.Clear();
 		distances.Clear();
 	}
 
-	internal void cdx(int literal)
+	internal void TallyLiteral(int literal)
 	{
 		values.Add(literal);
 		distances.Add(0);
 	}
 
-	internal void bpn(int distance, int length)
+	internal void TallyMatch(int distance, int length)
 	{
 		values.Add(length);
 		distances.Add(distance);
 	}
 
-	internal bool cdy()
+	internal bool IsTallyFull()
 	{
 		return values.Count >= TallySize;
 	}
@@ -72,7 +72,7 @@ internal sealed class BitWriter
 	/// <summary>
 	/// A stored block of the window's bytes start to start + length.
 	/// </summary>
-	internal void bpo(byte[] window, int start, int length, bool last)
+	internal void WriteStoredBlock(byte[] window, int start, int length, bool last)
 	{
 		WriteBits(last ? 1 : 0, 3);
 		if (bitCount > 0)
@@ -82,14 +82,14 @@ internal sealed class BitWriter
 		WriteBits(length, 16);
 		WriteBits(~length & 0xFFFF, 16);
 		sink.Write(window, start, length);
-		bpo();
+		Reset();
 	}
 
 	/// <summary>
 	/// A block of what was tallied since the last block, which covers the window's bytes start to
 	/// start + length.
 	/// </summary>
-	internal void bpn(byte[] window, int start, int length, bool last)
+	internal void WriteBlock(byte[] window, int start, int length, bool last)
 	{
 		int fixedBits = 3 + 7;
 		for (int i = 0; i < values.Count; i++)
@@ -105,9 +105,9 @@ internal sealed class BitWriter
 			}
 		}
 		int storedBits = 3 + (8 - (bitCount + 3) % 8) % 8 + 32 + 8 * length;
-		if (length <= CompressorBase.bjh && storedBits < fixedBits)
+		if (length <= CompressorBase.MaxStoredBlockSize && storedBits < fixedBits)
 		{
-			bpo(window, start, length, last);
+			WriteStoredBlock(window, start, length, last);
 			return;
 		}
 		WriteBits(last ? 3 : 2, 3);
@@ -130,7 +130,7 @@ internal sealed class BitWriter
 		{
 			WriteBits(0, 8 - bitCount);
 		}
-		bpo();
+		Reset();
 	}
 
 	private static int Find(int[] bases, int value)

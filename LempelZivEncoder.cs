@@ -91,7 +91,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 				throw new System.InvalidOperationException(ResourceStrings.tl(952419655));
 			}
 		}
-		while (output.cbf() && flag);
+		while (output.IsEmpty() && flag);
 		return flag;
 	}
 
@@ -105,7 +105,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 			{
 				if (lookahead == 0)
 				{
-					bitWriter.bpn(window, blockStart, strstart - blockStart, flush);
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flush);
 					blockStart = strstart;
 					return false;
 				}
@@ -122,7 +122,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 					// 32506 = 32768 - 262 is the farthest match distance allowed.
 					if (num != 0 && strategy != MatchStrategy.Huffman_only && strstart - num2 <= 32506 && FindLongestMatch(num2))
 					{
-						bitWriter.bpn(strstart - matchStart, matchLength);
+						bitWriter.TallyMatch(strstart - matchStart, matchLength);
 						lookahead -= matchLength;
 						// Short matches insert every covered position into the hash chains. Longer
 						// ones skip the inserts for speed and only reseed the hash.
@@ -151,25 +151,25 @@ internal sealed class LempelZivEncoder : CompressorBase
 						}
 						matchLength = 2;
 						// A full tally goes out here as well, as after a literal below.
-						if (bitWriter.cdy())
+						if (bitWriter.IsTallyFull())
 						{
 							bool flag = flush && lookahead == 0;
-							bitWriter.bpn(window, blockStart, strstart - blockStart, flag);
+							bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flag);
 							blockStart = strstart;
 							return !flag;
 						}
 						continue;
 					}
 				}
-				bitWriter.cdx(window[strstart] & 0xFF);
+				bitWriter.TallyLiteral(window[strstart] & 0xFF);
 				strstart++;
 				lookahead--;
-				// When cdy() reports true, the bytes since blockStart go out as one block. It is
-				// final only when flushing and the lookahead is empty.
-				if (bitWriter.cdy())
+				// When the tally is full, the bytes since blockStart go out as one block. It is final
+				// only when flushing and the lookahead is empty.
+				if (bitWriter.IsTallyFull())
 				{
 					bool flag = flush && lookahead == 0;
-					bitWriter.bpn(window, blockStart, strstart - blockStart, flag);
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flag);
 					blockStart = strstart;
 					return !flag;
 				}
@@ -194,10 +194,10 @@ internal sealed class LempelZivEncoder : CompressorBase
 				{
 					if (prevAvailable)
 					{
-						bitWriter.cdx(window[strstart - 1] & 0xFF);
+						bitWriter.TallyLiteral(window[strstart - 1] & 0xFF);
 					}
 					prevAvailable = false;
-					bitWriter.bpn(window, blockStart, strstart - blockStart, flush);
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flush);
 					blockStart = strstart;
 					return false;
 				}
@@ -221,7 +221,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 				if (num2 >= 3 && matchLength <= num2)
 				{
 					// The match belongs to the previous position, hence strstart - 1.
-					bitWriter.bpn(strstart - 1 - num, num2);
+					bitWriter.TallyMatch(strstart - 1 - num, num2);
 					// The position must advance length-1 in all: length-2 steps in the loop plus
 					// one after it. For example, length 5 gives 3 + 1 steps.
 					num2 -= 2;
@@ -244,13 +244,13 @@ internal sealed class LempelZivEncoder : CompressorBase
 				{
 					if (prevAvailable)
 					{
-						bitWriter.cdx(window[strstart - 1] & 0xFF);
+						bitWriter.TallyLiteral(window[strstart - 1] & 0xFF);
 					}
 					prevAvailable = true;
 					strstart++;
 					lookahead--;
 				}
-				if (bitWriter.cdy())
+				if (bitWriter.IsTallyFull())
 				{
 					int num5 = strstart - blockStart;
 					// A pending literal is held back from this block and sent with the next one.
@@ -259,7 +259,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 						num5--;
 					}
 					bool flag = flush && lookahead == 0 && !prevAvailable;
-					bitWriter.bpn(window, blockStart, num5, flag);
+					bitWriter.WriteBlock(window, blockStart, num5, flag);
 					blockStart += num5;
 					return !flag;
 				}
@@ -278,21 +278,21 @@ internal sealed class LempelZivEncoder : CompressorBase
 		strstart += lookahead;
 		lookahead = 0;
 		int num = strstart - blockStart;
-		// Bytes build up until a block reaches bjh, until finishing, or until 32506 bytes are
-		// pending while blockStart is still in the lower half, so unsent bytes are written before
-		// a slide can drop them.
-		if (num < CompressorBase.bjh && (blockStart >= 32768 || num < 32506) && !finish)
+		// Bytes build up until a block reaches MaxStoredBlockSize, until finishing, or until 32506
+		// bytes are pending while blockStart is still in the lower half, so unsent bytes are written
+		// before a slide can drop them.
+		if (num < CompressorBase.MaxStoredBlockSize && (blockStart >= 32768 || num < 32506) && !finish)
 		{
 			return true;
 		}
 		bool result = flush && finish;
 		// A capped block cannot be final, because bytes are still left after it.
-		if (num > CompressorBase.bjh)
+		if (num > CompressorBase.MaxStoredBlockSize)
 		{
-			num = CompressorBase.bjh;
+			num = CompressorBase.MaxStoredBlockSize;
 			result = false;
 		}
-		bitWriter.bpo(window, blockStart, num, result);
+		bitWriter.WriteStoredBlock(window, blockStart, num, result);
 		blockStart += num;
 		return !result;
 	}
@@ -314,7 +314,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 			}
 			System.Array.Copy(inputBuffer, inputOffset, window, strstart + lookahead, num);
 			// The checksum covers raw input as it enters the window, before any compression.
-			adler.ayx(inputBuffer, inputOffset, num);
+			adler.Update(inputBuffer, inputOffset, num);
 			inputOffset += num;
 			totalIn += num;
 			lookahead += num;
@@ -408,8 +408,8 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	public void ResetState()
 	{
-		bitWriter.bpo();
-		adler.ayx();
+		bitWriter.Reset();
+		adler.TakeValue();
 		blockStart = (strstart = 1);
 		lookahead = 0;
 		totalIn = 0;
@@ -427,7 +427,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	public void FlushChecksum()
 	{
-		adler.ayx();
+		adler.TakeValue();
 	}
 
 	/// <summary>
@@ -436,7 +436,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 	/// </summary>
 	public void SetDictionary(byte[] src, int start, int len)
 	{
-		adler.ayx(src, start, len);
+		adler.Update(src, start, len);
 		if (len >= 3)
 		{
 			if (len > 32506)
@@ -480,20 +480,20 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	public void SetLevel(int level)
 	{
-		goodLength = CompressorBase.bjg[level];
-		maxLazy = CompressorBase.bjj[level];
-		niceLength = CompressorBase.bjk[level];
-		maxChain = CompressorBase.bji[level];
+		goodLength = CompressorBase.GoodLengths[level];
+		maxLazy = CompressorBase.MaxLazyLengths[level];
+		niceLength = CompressorBase.NiceLengths[level];
+		maxChain = CompressorBase.MaxChains[level];
 		// Before switching routines, pending bytes are written in the old routine's format. For
 		// the lazy routine, its held-back literal is written first.
-		if (CompressorBase.bjf[level] != compressionFunction)
+		if (CompressorBase.CompressionFunctions[level] != compressionFunction)
 		{
 			switch (compressionFunction)
 			{
 			case 0:
 				if (strstart > blockStart)
 				{
-					bitWriter.bpo(window, blockStart, strstart - blockStart, false);
+					bitWriter.WriteStoredBlock(window, blockStart, strstart - blockStart, false);
 					blockStart = strstart;
 				}
 				UpdateHash();
@@ -501,25 +501,25 @@ internal sealed class LempelZivEncoder : CompressorBase
 			case 1:
 				if (strstart > blockStart)
 				{
-					bitWriter.bpn(window, blockStart, strstart - blockStart, false);
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, false);
 					blockStart = strstart;
 				}
 				break;
 			case 2:
 				if (prevAvailable)
 				{
-					bitWriter.cdx(window[strstart - 1] & 0xFF);
+					bitWriter.TallyLiteral(window[strstart - 1] & 0xFF);
 				}
 				if (strstart > blockStart)
 				{
-					bitWriter.bpn(window, blockStart, strstart - blockStart, false);
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, false);
 					blockStart = strstart;
 				}
 				prevAvailable = false;
 				matchLength = 2;
 				break;
 			}
-			compressionFunction = CompressorBase.bjf[level];
+			compressionFunction = CompressorBase.CompressionFunctions[level];
 		}
 	}
 
@@ -550,7 +550,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	public int GetChecksum()
 	{
-		return (int)adler.ayx();
+		return (int)adler.TakeValue();
 	}
 
 	public MatchStrategy GetStrategy()

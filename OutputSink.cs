@@ -20,7 +20,7 @@ internal sealed class OutputSink
 	/// <summary>
 	/// True when the caller has taken all that was written.
 	/// </summary>
-	internal bool cbf()
+	internal bool IsEmpty()
 	{
 		return pending.Length == 0;
 	}
