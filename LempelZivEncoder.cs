@@ -56,10 +56,10 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	private static int TooFar = 4096;
 
-	public LempelZivEncoder(OutputSink zipCtr)
+	public LempelZivEncoder(OutputSink sink)
 	{
-		output = zipCtr;
-		bitWriter = new BitWriter(zipCtr);
+		output = sink;
+		bitWriter = new BitWriter(sink);
 		adler = new AdlerChecksum();
 		window = new byte[65536];
 		head = new short[32768];
@@ -69,7 +69,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 
 	public bool ProcessBlocks(bool isFinished, bool flush)
 	{
-		bool flag;
+		bool progress;
 		do
 		{
 			FillWindow();
@@ -79,20 +79,20 @@ internal sealed class LempelZivEncoder : CompressorBase
 			switch (compressionFunction)
 			{
 			case 0:
-				flag = DeflateStored(finish, flush);
+				progress = DeflateStored(finish, flush);
 				break;
 			case 1:
-				flag = DeflateFast(finish, flush);
+				progress = DeflateFast(finish, flush);
 				break;
 			case 2:
-				flag = DeflateSlow(finish, flush);
+				progress = DeflateSlow(finish, flush);
 				break;
 			default:
 				throw new System.InvalidOperationException(ResourceStrings.tl(952419655));
 			}
 		}
-		while (output.IsEmpty() && flag);
-		return flag;
+		while (output.IsEmpty() && progress);
+		return progress;
 	}
 
 	private bool DeflateFast(bool finish, bool flush)
@@ -117,10 +117,9 @@ internal sealed class LempelZivEncoder : CompressorBase
 				}
 				if (lookahead >= 3)
 				{
-					int num = InsertString();
-					int num2 = num;
+					int hashHead = InsertString();
 					// 32506 = 32768 - 262 is the farthest match distance allowed.
-					if (num != 0 && strategy != MatchStrategy.Huffman_only && strstart - num2 <= 32506 && FindLongestMatch(num2))
+					if (hashHead != 0 && strategy != MatchStrategy.Huffman_only && strstart - hashHead <= 32506 && FindLongestMatch(hashHead))
 					{
 						bitWriter.TallyMatch(strstart - matchStart, matchLength);
 						lookahead -= matchLength;
@@ -128,14 +127,8 @@ internal sealed class LempelZivEncoder : CompressorBase
 						// ones skip the inserts for speed and only reseed the hash.
 						if (matchLength <= maxLazy && lookahead >= 3)
 						{
-							while (true)
+							while (--matchLength > 0)
 							{
-								int num3 = matchLength - 1;
-								matchLength = num3;
-								if (num3 <= 0)
-								{
-									break;
-								}
 								strstart++;
 								InsertString();
 							}
@@ -153,10 +146,10 @@ internal sealed class LempelZivEncoder : CompressorBase
 						// A full tally goes out here as well, as after a literal below.
 						if (bitWriter.IsTallyFull())
 						{
-							bool flag = flush && lookahead == 0;
-							bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flag);
+							bool last = flush && lookahead == 0;
+							bitWriter.WriteBlock(window, blockStart, strstart - blockStart, last);
 							blockStart = strstart;
-							return !flag;
+							return !last;
 						}
 						continue;
 					}
@@ -168,10 +161,10 @@ internal sealed class LempelZivEncoder : CompressorBase
 				// only when flushing and the lookahead is empty.
 				if (bitWriter.IsTallyFull())
 				{
-					bool flag = flush && lookahead == 0;
-					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, flag);
+					bool last = flush && lookahead == 0;
+					bitWriter.WriteBlock(window, blockStart, strstart - blockStart, last);
 					blockStart = strstart;
-					return !flag;
+					return !last;
 				}
 			}
 			return true;
@@ -180,7 +173,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 	}
 
 	/// <summary>
-	/// Lazy matching: a match found at the previous position (num, num2) is emitted only if the
+	/// Lazy matching: a match found at the previous position (prevMatch, prevLength) is emitted only if the
 	/// current position does not give a longer one. Otherwise the previous byte is sent as a
 	/// literal.
 	/// </summary>
@@ -205,26 +198,26 @@ internal sealed class LempelZivEncoder : CompressorBase
 				{
 					SlideWindow();
 				}
-				int num = matchStart;
-				int num2 = matchLength;
+				int prevMatch = matchStart;
+				int prevLength = matchLength;
 				if (lookahead >= 3)
 				{
-					int num4 = InsertString();
+					int hashHead = InsertString();
 					// Under Filtered, matches of length 5 or less are dropped. Length-3 matches
 					// farther back than TooFar are also dropped. Setting matchLength to 2 marks
 					// "no match".
-					if (strategy != MatchStrategy.Huffman_only && num4 != 0 && strstart - num4 <= 32506 && FindLongestMatch(num4) && matchLength <= 5 && (strategy == MatchStrategy.Filtered || (matchLength == 3 && strstart - matchStart > TooFar)))
+					if (strategy != MatchStrategy.Huffman_only && hashHead != 0 && strstart - hashHead <= 32506 && FindLongestMatch(hashHead) && matchLength <= 5 && (strategy == MatchStrategy.Filtered || (matchLength == 3 && strstart - matchStart > TooFar)))
 					{
 						matchLength = 2;
 					}
 				}
-				if (num2 >= 3 && matchLength <= num2)
+				if (prevLength >= 3 && matchLength <= prevLength)
 				{
 					// The match belongs to the previous position, hence strstart - 1.
-					bitWriter.TallyMatch(strstart - 1 - num, num2);
+					bitWriter.TallyMatch(strstart - 1 - prevMatch, prevLength);
 					// The position must advance length-1 in all: length-2 steps in the loop plus
 					// one after it. For example, length 5 gives 3 + 1 steps.
-					num2 -= 2;
+					prevLength -= 2;
 					do
 					{
 						strstart++;
@@ -234,7 +227,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 							InsertString();
 						}
 					}
-					while (--num2 > 0);
+					while (--prevLength > 0);
 					strstart++;
 					lookahead--;
 					prevAvailable = false;
@@ -252,16 +245,16 @@ internal sealed class LempelZivEncoder : CompressorBase
 				}
 				if (bitWriter.IsTallyFull())
 				{
-					int num5 = strstart - blockStart;
+					int length = strstart - blockStart;
 					// A pending literal is held back from this block and sent with the next one.
 					if (prevAvailable)
 					{
-						num5--;
+						length--;
 					}
-					bool flag = flush && lookahead == 0 && !prevAvailable;
-					bitWriter.WriteBlock(window, blockStart, num5, flag);
-					blockStart += num5;
-					return !flag;
+					bool last = flush && lookahead == 0 && !prevAvailable;
+					bitWriter.WriteBlock(window, blockStart, length, last);
+					blockStart += length;
+					return !last;
 				}
 			}
 			return true;
@@ -277,24 +270,24 @@ internal sealed class LempelZivEncoder : CompressorBase
 		}
 		strstart += lookahead;
 		lookahead = 0;
-		int num = strstart - blockStart;
+		int length = strstart - blockStart;
 		// Bytes build up until a block reaches MaxStoredBlockSize, until finishing, or until 32506
 		// bytes are pending while blockStart is still in the lower half, so unsent bytes are written
 		// before a slide can drop them.
-		if (num < CompressorBase.MaxStoredBlockSize && (blockStart >= 32768 || num < 32506) && !finish)
+		if (length < CompressorBase.MaxStoredBlockSize && (blockStart >= 32768 || length < 32506) && !finish)
 		{
 			return true;
 		}
-		bool result = flush && finish;
+		bool last = flush && finish;
 		// A capped block cannot be final, because bytes are still left after it.
-		if (num > CompressorBase.MaxStoredBlockSize)
+		if (length > CompressorBase.MaxStoredBlockSize)
 		{
-			num = CompressorBase.MaxStoredBlockSize;
-			result = false;
+			length = CompressorBase.MaxStoredBlockSize;
+			last = false;
 		}
-		bitWriter.WriteStoredBlock(window, blockStart, num, result);
-		blockStart += num;
-		return !result;
+		bitWriter.WriteStoredBlock(window, blockStart, length, last);
+		blockStart += length;
+		return !last;
 	}
 
 	public void FillWindow()
@@ -307,17 +300,17 @@ internal sealed class LempelZivEncoder : CompressorBase
 		{
 			// Each copy fills only the free space after strstart + lookahead and never takes more
 			// than the remaining input.
-			int num = 65536 - lookahead - strstart;
-			if (num > inputEnd - inputOffset)
+			int count = 65536 - lookahead - strstart;
+			if (count > inputEnd - inputOffset)
 			{
-				num = inputEnd - inputOffset;
+				count = inputEnd - inputOffset;
 			}
-			System.Array.Copy(inputBuffer, inputOffset, window, strstart + lookahead, num);
+			System.Array.Copy(inputBuffer, inputOffset, window, strstart + lookahead, count);
 			// The checksum covers raw input as it enters the window, before any compression.
-			adler.Update(inputBuffer, inputOffset, num);
-			inputOffset += num;
-			totalIn += num;
-			lookahead += num;
+			adler.Update(inputBuffer, inputOffset, count);
+			inputOffset += count;
+			totalIn += count;
+			lookahead += count;
 		}
 		if (lookahead >= 3)
 		{
@@ -329,63 +322,62 @@ internal sealed class LempelZivEncoder : CompressorBase
 	{
 		// Chain walking is cut to a quarter once the current match reaches goodLength. It stops
 		// early at niceLength, capped by the lookahead.
-		int num = maxChain;
-		int num2 = niceLength;
-		short[] array = prev;
-		byte b = window[strstart + matchLength - 1];
-		byte b2 = window[strstart + matchLength];
+		int chainLength = maxChain;
+		int niceMatch = niceLength;
+		byte scanEnd1 = window[strstart + matchLength - 1];
+		byte scanEnd = window[strstart + matchLength];
 		if (System.Math.Max(matchLength, 2) >= goodLength)
 		{
-			num >>= 2;
+			chainLength >>= 2;
 		}
-		if (num2 > lookahead)
+		if (niceMatch > lookahead)
 		{
-			num2 = lookahead;
+			niceMatch = lookahead;
 		}
-		int num3 = strstart - 32506;
-		if (num3 < 0)
+		int limit = strstart - 32506;
+		if (limit < 0)
 		{
-			num3 = 0;
+			limit = 0;
 		}
-		int num4 = strstart + 258 - 1;
-		int num5 = strstart;
-		int num6 = strstart + matchLength;
-		int num7 = System.Math.Max(matchLength, 2);
+		int scanMax = strstart + 258 - 1;
+		int scan = strstart;
+		int bestEnd = strstart + matchLength;
+		int bestLength = System.Math.Max(matchLength, 2);
 		do
 		{
 			// Candidates are rejected cheaply by first comparing the two bytes at the current best
 			// length's end, then the first two bytes.
-			if (window[cur_match + num7] == b2 && window[cur_match + num7 - 1] == b && window[cur_match] == window[num5] && window[cur_match + 1] == window[num5 + 1])
+			if (window[cur_match + bestLength] == scanEnd && window[cur_match + bestLength - 1] == scanEnd1 && window[cur_match] == window[scan] && window[cur_match + 1] == window[scan + 1])
 			{
-				int num8 = cur_match + 2;
-				num5 += 2;
-				while (window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && window[++num5] == window[++num8] && num5 < num4)
+				int match = cur_match + 2;
+				scan += 2;
+				while (window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && window[++scan] == window[++match] && scan < scanMax)
 				{
 				}
-				if (num5 > num6)
+				if (scan > bestEnd)
 				{
 					matchStart = cur_match;
-					num6 = num5;
-					num7 = num5 - strstart;
-					if (num7 >= num2)
+					bestEnd = scan;
+					bestLength = scan - strstart;
+					if (bestLength >= niceMatch)
 					{
 						break;
 					}
-					b = window[num6 - 1];
-					b2 = window[num6];
+					scanEnd1 = window[bestEnd - 1];
+					scanEnd = window[bestEnd];
 				}
-				num5 = strstart;
+				scan = strstart;
 			}
 			// The walk stops once the chain reaches a position at or below the distance limit;
 			// this includes 0, the empty marker.
-			if ((cur_match = array[cur_match & 0x7FFF] & 0xFFFF) <= num3)
+			if ((cur_match = prev[cur_match & 0x7FFF] & 0xFFFF) <= limit)
 			{
 				break;
 			}
 		}
-		while (--num != 0);
+		while (--chainLength != 0);
 		// The result is clamped to the lookahead, so a match never reaches past valid input.
-		matchLength = System.Math.Min(num7, lookahead);
+		matchLength = System.Math.Min(bestLength, lookahead);
 		return matchLength >= 3;
 	}
 
@@ -394,11 +386,11 @@ internal sealed class LempelZivEncoder : CompressorBase
 		// Rolling hash: each step shifts 5 bits and adds the byte at strstart+2. Masked to 15
 		// bits, only the last three bytes affect the hash.
 		int hash = ((insertHash << 5) ^ window[strstart + 2]) & 0x7FFF;
-		short num;
-		prev[strstart & 0x7FFF] = num = head[hash];
+		short match;
+		prev[strstart & 0x7FFF] = match = head[hash];
 		head[hash] = (short)strstart;
 		insertHash = hash;
-		return num & 0xFFFF;
+		return match & 0xFFFF;
 	}
 
 	public bool IsInputConsumed()
@@ -410,7 +402,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 	{
 		bitWriter.Reset();
 		adler.TakeValue();
-		blockStart = (strstart = 1);
+		blockStart = strstart = 1;
 		lookahead = 0;
 		totalIn = 0;
 		prevAvailable = false;
@@ -465,9 +457,9 @@ internal sealed class LempelZivEncoder : CompressorBase
 		{
 			throw new System.InvalidOperationException(ResourceStrings.tl(952420015));
 		}
-		int num = off + len;
-		// The check off > num catches a negative len and int overflow of off + len.
-		if (0 > off || off > num || num > b.Length)
+		int end = off + len;
+		// The check off > end catches a negative len and int overflow of off + len.
+		if (0 > off || off > end || end > b.Length)
 		{
 			throw new System.ArgumentOutOfRangeException();
 		}
@@ -475,7 +467,7 @@ internal sealed class LempelZivEncoder : CompressorBase
 		// IsInputConsumed is true.
 		inputBuffer = b;
 		inputOffset = off;
-		inputEnd = num;
+		inputEnd = end;
 	}
 
 	public void SetLevel(int level)
@@ -531,15 +523,15 @@ internal sealed class LempelZivEncoder : CompressorBase
 		blockStart -= 32768;
 		for (int i = 0; i < 32768; i++)
 		{
-			int num = head[i] & 0xFFFF;
+			int position = head[i] & 0xFFFF;
 			// Positions in the upper half move down by 32768, for example 40000 becomes 7232.
 			// Lower ones fall out of the window and become 0, the empty marker.
-			head[i] = ((num >= 32768) ? ((short)(num - 32768)) : ((short)0));
+			head[i] = (short)((position >= 32768) ? (position - 32768) : 0);
 		}
 		for (int j = 0; j < 32768; j++)
 		{
-			int num2 = prev[j] & 0xFFFF;
-			prev[j] = ((num2 >= 32768) ? ((short)(num2 - 32768)) : ((short)0));
+			int position = prev[j] & 0xFFFF;
+			prev[j] = (short)((position >= 32768) ? (position - 32768) : 0);
 		}
 	}
 
@@ -558,9 +550,9 @@ internal sealed class LempelZivEncoder : CompressorBase
 		return strategy;
 	}
 
-	public void SetStrategy(MatchStrategy intParam)
+	public void SetStrategy(MatchStrategy matchStrategy)
 	{
-		strategy = intParam;
+		strategy = matchStrategy;
 	}
 
 	public int GetTotalIn()
