@@ -1,5 +1,3 @@
-using System;
-
 [System.Runtime.InteropServices.ComVisible(true)]
 internal sealed class BlockTransform : BlockTransformBase
 {
@@ -72,21 +70,21 @@ internal sealed class BlockTransform : BlockTransformBase
 	/// </summary>
 	static BlockTransform()
 	{
-		int num = 0;
+		int index = 0;
 		for (int i = 0; i < 16; i++)
 		{
-			uint num2 = SBox3[i];
-			uint num3 = (uint)(SBox5[i] << 23);
+			uint upper = SBox3[i];
+			uint middle = (uint)(SBox5[i] << 23);
 			// The high nibble of byte 2 must land at bit 31, so a plain shift would drop three of
 			// its bits. Rotating right by one wraps them to bits 0-2 instead.
-			num2 = (num2 >> 1) | (num2 << 31);
-			uint num4 = (uint)(SBox1[i] << 7);
+			upper = (upper >> 1) | (upper << 31);
+			uint high = (uint)(SBox1[i] << 7);
 			for (int j = 0; j < 16; j++)
 			{
-				LowTable[num] = (uint)(SBox7[i] << 15) | (uint)(SBox8[j] << 11);
-				MiddleTable[num] = num3 | (uint)(SBox6[j] << 19);
-				UpperTable[num] = num2 | (uint)(SBox4[j] << 27);
-				HighTable[num++] = num4 | (uint)(SBox2[j] << 3);
+				LowTable[index] = (uint)(SBox7[i] << 15) | (uint)(SBox8[j] << 11);
+				MiddleTable[index] = middle | (uint)(SBox6[j] << 19);
+				UpperTable[index] = upper | (uint)(SBox4[j] << 27);
+				HighTable[index++] = high | (uint)(SBox2[j] << 3);
 			}
 		}
 	}
@@ -101,37 +99,37 @@ internal sealed class BlockTransform : BlockTransformBase
 			throw new System.ArgumentException(ResourceStrings.tl(952419470));
 		}
 		workingKey = new uint[8];
-		int num = 0;
-		int num2 = 0;
-		while (num < 8)
+		int word = 0;
+		int offset = 0;
+		while (word < 8)
 		{
 			// Words are little-endian: bytes 01 02 03 04 give 0x04030201.
-			workingKey[num] = (uint)(keyBytes[num2] | (keyBytes[num2 + 1] << 8) | (keyBytes[num2 + 2] << 16) | (keyBytes[num2 + 3] << 24));
-			num++;
-			num2 += 4;
+			workingKey[word] = (uint)(keyBytes[offset] | (keyBytes[offset + 1] << 8) | (keyBytes[offset + 2] << 16) | (keyBytes[offset + 3] << 24));
+			word++;
+			offset += 4;
 		}
 	}
 
 	public void ReleaseResources()
 	{
-		((IDisposable)this).Dispose();
+		Dispose();
 	}
 
 	protected override void TransformBlockCore(byte[] inBuf, byte[] outBuf)
 	{
 		// Both halves use the same little-endian layout as the key words, and the output bytes are
 		// written back in that order.
-		uint num = (uint)(inBuf[0] | (inBuf[1] << 8) | (inBuf[2] << 16) | (inBuf[3] << 24));
-		uint num2 = (uint)(inBuf[4] | (inBuf[5] << 8) | (inBuf[6] << 16) | (inBuf[7] << 24));
-		ProcessBlockRounds(ref num, ref num2, workingKey);
-		outBuf[0] = (byte)num;
-		outBuf[1] = (byte)(num >> 8);
-		outBuf[2] = (byte)(num >> 16);
-		outBuf[3] = (byte)(num >> 24);
-		outBuf[4] = (byte)num2;
-		outBuf[5] = (byte)(num2 >> 8);
-		outBuf[6] = (byte)(num2 >> 16);
-		outBuf[7] = (byte)(num2 >> 24);
+		uint first = (uint)(inBuf[0] | (inBuf[1] << 8) | (inBuf[2] << 16) | (inBuf[3] << 24));
+		uint second = (uint)(inBuf[4] | (inBuf[5] << 8) | (inBuf[6] << 16) | (inBuf[7] << 24));
+		ProcessBlockRounds(ref first, ref second, workingKey);
+		outBuf[0] = (byte)first;
+		outBuf[1] = (byte)(first >> 8);
+		outBuf[2] = (byte)(first >> 16);
+		outBuf[3] = (byte)(first >> 24);
+		outBuf[4] = (byte)second;
+		outBuf[5] = (byte)(second >> 8);
+		outBuf[6] = (byte)(second >> 16);
+		outBuf[7] = (byte)(second >> 24);
 	}
 
 	/// <summary>
@@ -141,7 +139,7 @@ internal sealed class BlockTransform : BlockTransformBase
 	/// </summary>
 	internal void ProcessBlockRounds(ref uint inV, ref uint inW, uint[] key)
 	{
-		if (amb)
+		if (encrypting)
 		{
 			inV ^= Substitute(inW + key[0]);
 			inW ^= Substitute(inV + key[1]);
@@ -213,9 +211,9 @@ internal sealed class BlockTransform : BlockTransformBase
 		}
 		// The halves are swapped after the last round; without this the two key orders would not
 		// invert each other.
-		uint num = inV;
+		uint swap = inV;
 		inV = inW;
-		inW = num;
+		inW = swap;
 	}
 
 	private uint Substitute(uint y)

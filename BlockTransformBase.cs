@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 /// </summary>
 internal abstract class BlockTransformBase : ICryptoTransform
 {
-	protected bool amb;
+	protected bool encrypting;
 
 	private bool chaining;
 
@@ -25,7 +25,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		{
 			throw new CryptographicException("Only CBC or ECB with PKCS7 or no padding is supported.");
 		}
-		amb = encrypting;
+		this.encrypting = encrypting;
 		chaining = key.Mode == CipherMode.CBC;
 		padding = key.Padding == PaddingMode.PKCS7;
 		if (chaining)
@@ -62,7 +62,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		for (int i = 0; i < inputCount; i += 8)
 		{
 			byte[] block = ProcessBlock(inputBuffer, inputOffset + i);
-			if (!amb && padding)
+			if (!encrypting && padding)
 			{
 				byte[] previous = held;
 				held = block;
@@ -82,7 +82,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 	{
 		byte[] input = new byte[inputCount];
 		Array.Copy(inputBuffer, inputOffset, input, 0, inputCount);
-		if (amb && padding)
+		if (encrypting && padding)
 		{
 			int pad = 8 - inputCount % 8;
 			Array.Resize(ref input, inputCount + pad);
@@ -106,7 +106,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		{
 			Array.Copy(ProcessBlock(input, j), 0, output, start + j, 8);
 		}
-		if (!amb && padding)
+		if (!encrypting && padding)
 		{
 			int count = (output.Length == 0) ? 0 : output[output.Length - 1];
 			if (count < 1 || count > 8)
@@ -130,7 +130,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		byte[] inBuf = new byte[8];
 		byte[] outBuf = new byte[8];
 		Array.Copy(buffer, offset, inBuf, 0, 8);
-		if (chaining && amb)
+		if (chaining && encrypting)
 		{
 			for (int i = 0; i < 8; i++)
 			{
@@ -140,7 +140,7 @@ internal abstract class BlockTransformBase : ICryptoTransform
 		TransformBlockCore(inBuf, outBuf);
 		if (chaining)
 		{
-			if (amb)
+			if (encrypting)
 			{
 				chain = outBuf;
 			}
