@@ -20,12 +20,12 @@ internal sealed class PageReader
 		stream = inStream;
 	}
 
-	internal void ajm(ProgressHandler cb)
+	internal void AddProgress(ProgressHandler cb)
 	{
 		progressHandler = (ProgressHandler)Delegate.Combine(progressHandler, cb);
 	}
 
-	internal void ajm()
+	internal void Read()
 	{
 		MemoryStream memoryStream = new MemoryStream();
 		stream.CopyTo(memoryStream);
@@ -45,7 +45,7 @@ internal sealed class PageReader
 		}
 	}
 
-	internal int byi()
+	internal int GetPageCount()
 	{
 		return pageCount;
 	}

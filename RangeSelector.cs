@@ -28,13 +28,12 @@ internal sealed class RangeSelector
 	{
 		// This is a lock-free add. It retries until no other thread has replaced the handler
 		// between the read and the CompareExchange, so concurrent adds and removes are not lost.
-		ProgressHandler n = progressHandler;
+		ProgressHandler current = progressHandler;
 		while (true)
 		{
-			ProgressHandler n2 = n;
-			object obj = Delegate.Combine(n2, cb);
-			n = Interlocked.CompareExchange(ref progressHandler, obj as ProgressHandler, n2);
-			if (n == n2)
+			ProgressHandler expected = current;
+			current = Interlocked.CompareExchange(ref progressHandler, (ProgressHandler)Delegate.Combine(expected, cb), expected);
+			if (current == expected)
 			{
 				break;
 			}
@@ -43,13 +42,12 @@ internal sealed class RangeSelector
 
 	internal void RemoveProgress(ProgressHandler cb)
 	{
-		ProgressHandler n = progressHandler;
+		ProgressHandler current = progressHandler;
 		while (true)
 		{
-			ProgressHandler n2 = n;
-			object obj = Delegate.Remove(n2, cb);
-			n = Interlocked.CompareExchange(ref progressHandler, obj as ProgressHandler, n2);
-			if (n == n2)
+			ProgressHandler expected = current;
+			current = Interlocked.CompareExchange(ref progressHandler, (ProgressHandler)Delegate.Remove(expected, cb), expected);
+			if (current == expected)
 			{
 				break;
 			}
@@ -64,41 +62,35 @@ internal sealed class RangeSelector
 	/// </summary>
 	public int[] GetSelectedIndices()
 	{
-		int num;
-		ArrayList arrayList = new ArrayList();
+		ArrayList indices = new ArrayList();
 		if (Selection == null || Selection.Length == 0)
 		{
 			for (int i = 0; i < Count; i++)
 			{
-				arrayList.Add(i);
+				indices.Add(i);
 			}
 		}
 		else
 		{
 			char[] separator = new char[3] { ',', ' ', ';' };
-			string[] array = Selection.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-			foreach (string text in array)
+			string[] tokens = Selection.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+			foreach (string text in tokens)
 			{
 				if (System.Text.RegularExpressions.Regex.IsMatch(text, ResourceStrings.tl(952391398)))
 				{
-					char[] separator2 = new char[1] { '-' };
-					num = int.Parse(text.Split(separator2)[0]);
-					char[] separator3 = new char[1] { '-' };
-					int num2 = int.Parse(text.Split(separator3)[1]);
-					if (num <= num2)
+					int first = int.Parse(text.Split('-')[0]);
+					int last = int.Parse(text.Split('-')[1]);
+					while (first <= last)
 					{
-						while (num <= num2)
-						{
-							arrayList.Add(num - 1);
-							num++;
-						}
+						indices.Add(first - 1);
+						first++;
 					}
 					continue;
 				}
-				arrayList.Add(int.Parse(text) - 1);
+				indices.Add(int.Parse(text) - 1);
 			}
 		}
-		return arrayList.ToArray(typeof(int)) as int[];
+		return (int[])indices.ToArray(typeof(int));
 	}
 
 	public void LoadFile(string inFile)
@@ -108,9 +100,9 @@ internal sealed class RangeSelector
 		try
 		{
 			PageReader reader = new PageReader(fileStream);
-			reader.ajm(new ProgressHandler(OnProgress));
-			reader.ajm();
-			Count = reader.byi();
+			reader.AddProgress(OnProgress);
+			reader.Read();
+			Count = reader.GetPageCount();
 		}
 		finally
 		{
@@ -122,9 +114,9 @@ internal sealed class RangeSelector
 	{
 		MemoryStream memoryStream = new MemoryStream(inBuffer);
 		PageReader reader = new PageReader(memoryStream);
-		reader.ajm(new ProgressHandler(OnProgress));
-		reader.ajm();
-		Count = reader.byi();
+		reader.AddProgress(OnProgress);
+		reader.Read();
+		Count = reader.GetPageCount();
 		memoryStream.Close();
 	}
 
