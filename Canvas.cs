@@ -14,7 +14,7 @@ internal sealed class Canvas
 		return ++count;
 	}
 
-	internal NodeBase blv(ItemKind kind)
+	internal NodeBase GetNode(ItemKind kind)
 	{
 		NodeBase node;
 		if (!kinds.TryGetValue(kind, out node))

@@ -5,5 +5,5 @@ using System.Collections.Generic;
 /// </summary>
 internal sealed class LayoutModel
 {
-	internal List<LayoutSegment> lv = new List<LayoutSegment>();
+	internal List<LayoutSegment> Segments = new List<LayoutSegment>();
 }

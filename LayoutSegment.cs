@@ -1,18 +1,18 @@
 /// <summary>
-/// One segment of a page's layout: the values LayoutWriter places its rectangle from (abm to abq),
-/// and its target (abl).
+/// One segment of a page's layout: the values LayoutWriter places its rectangle from, between X1
+/// and X2 across and from Y, Depth below it and Height, and its target.
 /// </summary>
 internal sealed class LayoutSegment
 {
-	internal float abm;
+	internal float X1;
 
-	internal float abn;
+	internal float X2;
 
-	internal float abo;
+	internal float Height;
 
-	internal float abp;
+	internal float Y;
 
-	internal float abq;
+	internal float Depth;
 
-	internal string abl;
+	internal string Target;
 }

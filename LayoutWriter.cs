@@ -18,92 +18,90 @@ internal sealed class LayoutWriter : NodeBase
 	/// The opening markup is written here, so it always comes before anything the later Write calls
 	/// emit.
 	/// </summary>
-	internal LayoutWriter(Canvas blob, byte[] plainTextBIN, PageSettings pageSize, LayoutModel info, FontCatalog dictionaryProxy, RenderState cmapCache, ColumnSet hc)
-		: base(blob)
+	internal LayoutWriter(Canvas canvas, byte[] text, PageSettings settings, LayoutModel model, FontCatalog fonts, RenderState state, ColumnSet columnSet)
+		: base(canvas)
 	{
-		pageSettings = pageSize;
-		layoutModel = info;
-		fontCatalog = dictionaryProxy;
-		renderState = cmapCache;
-		columns = hc;
-		Output = new OutputState(blob);
-		plainText = plainTextBIN;
-		TraceLog.bhf(ResourceStrings.tl(952411285));
-		WriteOpening(blob);
+		pageSettings = settings;
+		layoutModel = model;
+		fontCatalog = fonts;
+		renderState = state;
+		columns = columnSet;
+		Output = new OutputState(canvas);
+		plainText = text;
+		TraceLog.Write(ResourceStrings.tl(952411285));
+		WriteOpening(canvas);
 	}
 
-	internal void WriteHeader(Canvas gh)
+	internal void WriteHeader(Canvas canvas)
 	{
-		TraceLog.bhf(ResourceStrings.tl(952411384));
-		TraceLog.bhf(Output.akj());
-		TraceLog.bhf(ResourceStrings.tl(952419834));
+		TraceLog.Write(ResourceStrings.tl(952411384));
+		TraceLog.Write(Output.GetText());
+		TraceLog.Write(ResourceStrings.tl(952419834));
 	}
 
-	private void WriteOpening(Canvas gh)
+	private void WriteOpening(Canvas canvas)
 	{
-		TraceLog.bhf(ResourceStrings.tl(952411337));
-		TraceLog.bhf(gh.blv(ItemKind.byu).akj());
-		TraceLog.bhf(ResourceStrings.tl(952419834));
+		TraceLog.Write(ResourceStrings.tl(952411337));
+		TraceLog.Write(canvas.GetNode(ItemKind.Opening).GetText());
+		TraceLog.Write(ResourceStrings.tl(952419834));
 	}
 
 	internal void WriteSize(float x, float y)
 	{
-		TraceLog.bhf(ResourceStrings.tl(952411352));
-		// CultureInfo(string.Empty) is the invariant culture, so the decimal separator stays '.'
-		// whatever the machine's locale is.
-		TraceLog.bhf(x.ToString(ResourceStrings.tl(952419363), new System.Globalization.CultureInfo(string.Empty)));
-		TraceLog.bhf(ResourceStrings.tl(952425850));
-		TraceLog.bhf(y.ToString(ResourceStrings.tl(952419363), new System.Globalization.CultureInfo(string.Empty)));
-		TraceLog.bhf(ResourceStrings.tl(952411170));
+		TraceLog.Write(ResourceStrings.tl(952411352));
+		TraceLog.Write(x.ToString(ResourceStrings.tl(952419363), System.Globalization.CultureInfo.InvariantCulture));
+		TraceLog.Write(ResourceStrings.tl(952425850));
+		TraceLog.Write(y.ToString(ResourceStrings.tl(952419363), System.Globalization.CultureInfo.InvariantCulture));
+		TraceLog.Write(ResourceStrings.tl(952411170));
 	}
 
-	internal void WriteFooter(Canvas gh)
+	internal void WriteFooter(Canvas canvas)
 	{
-		TraceLog.bhf(ResourceStrings.tl(952411195));
-		TraceLog.bhf(gh.blv(ItemKind.bzc).akj());
-		TraceLog.bhf(ResourceStrings.tl(952419834));
+		TraceLog.Write(ResourceStrings.tl(952411195));
+		TraceLog.Write(canvas.GetNode(ItemKind.Footer).GetText());
+		TraceLog.Write(ResourceStrings.tl(952419834));
 	}
 
-	internal int EncodePage(Canvas gh, PageEncoder eo, int ctm, Engine.ExportContext querier, Engine.TableLevel cyf, EncodeOptions validator)
+	internal int EncodePage(Canvas canvas, PageEncoder encoder, int ctm, Engine.ExportContext context, Engine.TableLevel tableLevel, EncodeOptions options)
 	{
-		int result = eo.cbn(gh, plainText, fontCatalog, renderState, columns, pageSettings, layoutModel, ctm, querier, cyf, validator);
+		int result = encoder.Encode(canvas, plainText, fontCatalog, renderState, columns, pageSettings, layoutModel, ctm, context, tableLevel, options);
 		new EncodeTrace();
-		Output.bas = eo.bbp;
+		Output.ContentLength = encoder.ContentLength;
 		return result;
 	}
 
-	internal void WriteSegments(Canvas gh)
+	internal void WriteSegments(Canvas canvas)
 	{
-		int count = layoutModel.lv.Count;
+		int count = layoutModel.Segments.Count;
 		// With zero or one segment nothing is written, not even the enclosing markup.
 		if (count <= 1)
 		{
 			return;
 		}
-		TraceLog.bhf(ResourceStrings.tl(952411145));
+		TraceLog.Write(ResourceStrings.tl(952411145));
 		// Index 0 is skipped; only segments after the first are painted.
 		for (int i = 1; i < count; i++)
 		{
-			LayoutSegment segment = layoutModel.lv[i];
-			SegmentPainter painter = new SegmentPainter(gh, layoutModel);
-			if (segment.abo > 0f)
+			LayoutSegment segment = layoutModel.Segments[i];
+			SegmentPainter painter = new SegmentPainter(canvas, layoutModel);
+			if (segment.Height > 0f)
 			{
-				painter.jp(segment.abm, segment.abp - segment.abq, segment.abn, segment.abp - segment.abq + segment.abo);
+				painter.SetRectangle(segment.X1, segment.Y - segment.Depth, segment.X2, segment.Y - segment.Depth + segment.Height);
 			}
 			else
 			{
-				painter.jp(segment.abm, segment.abp, segment.abn, segment.abp - segment.abq);
+				painter.SetRectangle(segment.X1, segment.Y, segment.X2, segment.Y - segment.Depth);
 			}
-			painter.jp(segment.abl);
-			TraceLog.bhf(painter.akj());
-			TraceLog.bhf(ResourceStrings.tl(952425850));
+			painter.SetTarget(segment.Target);
+			TraceLog.Write(painter.GetText());
+			TraceLog.Write(ResourceStrings.tl(952425850));
 		}
 		// This removes count-1 entries from the front, so only the last segment stays. For
 		// example, with 4 segments the former index 3 becomes index 0.
-		for (int j2 = 1; j2 < count; j2++)
+		for (int j = 1; j < count; j++)
 		{
-			layoutModel.lv.RemoveAt(0);
+			layoutModel.Segments.RemoveAt(0);
 		}
-		TraceLog.bhf(ResourceStrings.tl(952411166));
+		TraceLog.Write(ResourceStrings.tl(952411166));
 	}
 }

@@ -1,8 +1,8 @@
 using System.Globalization;
 
 /// <summary>
-/// A node of a canvas. The canvas numbers each node when it is made, and akj gives that number as
-/// the node's text.
+/// A node of a canvas. The canvas numbers each node when it is made, and GetText gives that number
+/// as the node's text.
 /// </summary>
 internal class NodeBase
 {
@@ -13,7 +13,7 @@ internal class NodeBase
 		number = owner.NextNumber();
 	}
 
-	internal virtual string akj()
+	internal virtual string GetText()
 	{
 		return number.ToString(CultureInfo.InvariantCulture);
 	}

@@ -1,19 +1,20 @@
 using System.Globalization;
 
 /// <summary>
-/// The node of a page's encoded content; bas is the content's length that the encoder reported.
+/// The node of a page's encoded content; ContentLength is the content's length that the encoder
+/// reported.
 /// </summary>
 internal sealed class OutputState : NodeBase
 {
-	internal int bas;
+	internal int ContentLength;
 
 	internal OutputState(Canvas owner)
 		: base(owner)
 	{
 	}
 
-	internal override string akj()
+	internal override string GetText()
 	{
-		return base.akj() + " " + bas.ToString(CultureInfo.InvariantCulture);
+		return base.GetText() + " " + ContentLength.ToString(CultureInfo.InvariantCulture);
 	}
 }

@@ -3,7 +3,7 @@
 /// </summary>
 internal static class TraceLog
 {
-	internal static void bhf(string text)
+	internal static void Write(string text)
 	{
 		System.Diagnostics.Trace.Write(text);
 	}

@@ -55,40 +55,40 @@ public class LayoutWriterTests : IDisposable
 	[Fact]
 	public void WritesThePageThroughItsParts()
 	{
-		Assert.Equal(canvas.blv(ItemKind.byu).akj(), Written());
+		Assert.Equal(canvas.GetNode(ItemKind.Opening).GetText(), Written());
 		writer.WriteSize(595.5f, 842f);
 		Assert.Equal("595.5|842", Written());
 		Assert.Equal(2, writer.EncodePage(canvas, new PageEncoder(), 0, new Engine.ExportContext(), new Engine.TableLevel(), new EncodeOptions()));
-		Assert.Equal(22, writer.Output.bas);
+		Assert.Equal(22, writer.Output.ContentLength);
 		writer.WriteHeader(canvas);
-		Assert.Equal(writer.Output.akj(), Written());
-		Assert.Contains("22", writer.Output.akj());
+		Assert.Equal(writer.Output.GetText(), Written());
+		Assert.Contains("22", writer.Output.GetText());
 		writer.WriteFooter(canvas);
-		Assert.Equal(canvas.blv(ItemKind.bzc).akj(), Written());
-		Assert.NotEqual(canvas.blv(ItemKind.byu).akj(), canvas.blv(ItemKind.bzc).akj());
+		Assert.Equal(canvas.GetNode(ItemKind.Footer).GetText(), Written());
+		Assert.NotEqual(canvas.GetNode(ItemKind.Opening).GetText(), canvas.GetNode(ItemKind.Footer).GetText());
 	}
 
 	[Fact]
 	public void WritesNothingForOneSegment()
 	{
 		Written();
-		model.lv.Add(new LayoutSegment());
+		model.Segments.Add(new LayoutSegment());
 		writer.WriteSegments(canvas);
 		Assert.Equal("", Written());
-		Assert.Single(model.lv);
+		Assert.Single(model.Segments);
 	}
 
 	[Fact]
 	public void PaintsTheSegmentsAfterTheFirstAndKeepsTheLast()
 	{
 		Written();
-		LayoutSegment last = new LayoutSegment { abm = 1, abn = 9, abo = 0, abp = 50, abq = 5, abl = "b" };
-		model.lv.Add(new LayoutSegment { abl = "skipped" });
-		model.lv.Add(new LayoutSegment { abm = 10, abn = 90, abo = 12, abp = 100, abq = 4, abl = "a" });
-		model.lv.Add(last);
+		LayoutSegment last = new LayoutSegment { X1 = 1, X2 = 9, Height = 0, Y = 50, Depth = 5, Target = "b" };
+		model.Segments.Add(new LayoutSegment { Target = "skipped" });
+		model.Segments.Add(new LayoutSegment { X1 = 10, X2 = 90, Height = 12, Y = 100, Depth = 4, Target = "a" });
+		model.Segments.Add(last);
 		writer.WriteSegments(canvas);
 		Assert.Equal("10 96 90 108 a|1 50 9 45 b", Written());
-		Assert.Equal(new[] { last }, model.lv);
+		Assert.Equal(new[] { last }, model.Segments);
 	}
 
 	[Fact]
