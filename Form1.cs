@@ -748,12 +748,12 @@ private void button3_Click(object sender, System.EventArgs e)
 
 private void textBox1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Enter starts the conversion and Escape (27) closes the form.
+			// Enter starts the conversion and Escape closes the form.
 			if (e.KeyChar == '\r')
 			{
 				Convert_Click(sender, e);
 			}
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.Close();
 			}
@@ -765,7 +765,7 @@ private void textBox2_KeyPress(object sender, System.Windows.Forms.KeyPressEvent
 			{
 				Convert_Click(sender, e);
 			}
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.Close();
 			}
@@ -1172,8 +1172,6 @@ private void button7_Click(object sender, System.EventArgs e)
 
 			filter += def;
 
-
-            filter = filter ?? "";
 			saveFileDialog1.Filter = filter;
 
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -1234,9 +1232,9 @@ private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabe
 
 		private void Where_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Only the Up (38) and Down (40) arrow keys get through, so the user can step through
-			// the directions with the keyboard.
-			if (e.KeyValue != 40 && e.KeyValue != 38 )
+			// Only the Up and Down arrow keys get through, so the user can step through the
+			// directions with the keyboard.
+			if (e.KeyCode != Keys.Down && e.KeyCode != Keys.Up)
 				e.Handled = true;
 		}
 	
