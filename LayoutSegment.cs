@@ -1,6 +1,6 @@
 /// <summary>
-/// One segment of a page's layout: the values LayoutWriter places its rectangle from, between X1
-/// and X2 across and from Y, Depth below it and Height, and its target.
+/// One segment of a page's layout: LayoutWriter places its rectangle from X1 and X2 across, and
+/// from Y, Depth and Height upright; Target is painted with it.
 /// </summary>
 internal sealed class LayoutSegment
 {
